@@ -215,8 +215,10 @@ public class ArcadeMode : MonoBehaviour {
 	{
 		yield return new WaitForSeconds(waitDelayCoroutine);
 		if(XorY.Equals("XAxis")) {
+			LeanTween.moveX(obj,obj.anchoredPosition3D.x + tweenValue, 0.6f).setEase(LeanTweenType.easeSpring).setDelay(tweenDelayTime);
 		}
 		else if(XorY.Equals("YAxis")) {
+			LeanTween.moveY(obj, obj.anchoredPosition3D.y + tweenValue, 0.6f).setEase(LeanTweenType.easeSpring).setDelay(tweenDelayTime);
 		}
 	}
 }

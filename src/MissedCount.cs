@@ -7,7 +7,7 @@ public class MissedCount : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-      
+        ss = GetComponent<AudioSource>();
 
     }
 
@@ -23,9 +23,9 @@ public class MissedCount : MonoBehaviour
     {
         if(!Shoot.isgoal)
         {
+            DontMissTimer.GameEnd = true;
         }
-        // The clip plays on every trigger entry, goal or not. ss is static and is never assigned
-        // here.
+        // The clip plays on every trigger entry, goal or not, from the object's own AudioSource.
         ss.PlayOneShot(clip_two);
     }
 }

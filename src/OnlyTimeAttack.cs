@@ -186,16 +186,16 @@ public class OnlyTimeAttack : MonoBehaviour {
 		StartCoroutine(TweenCall("XAxis", PausePannel, (-1303.0f),0.8f,0));
 	}
 	/// <summary>
-	/// This copy waits and then moves nothing, so the end and pause panels here do not slide.
+	/// Waits, then springs obj by tweenValue from its current anchored position.
 	/// </summary>
 	private IEnumerator TweenCall(string XorY,RectTransform obj, float tweenValue, float tweenDelayTime, float waitDelayCoroutine){
 		
 		yield return new WaitForSeconds (waitDelayCoroutine);
 		
 		if (XorY.Equals ("XAxis")) {
-			
+			LeanTween.moveX(obj,obj.anchoredPosition3D.x + tweenValue, 0.6f).setEase(LeanTweenType.easeSpring).setDelay(tweenDelayTime);
 		} else if (XorY.Equals ("YAxis")) {
-			
+			LeanTween.moveY(obj, obj.anchoredPosition3D.y + tweenValue, 0.6f).setEase(LeanTweenType.easeSpring).setDelay(tweenDelayTime);
 		}	
 	}
 

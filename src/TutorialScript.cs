@@ -15,13 +15,11 @@ public class TutorialScript : MonoBehaviour {
     private int positionChange;
     public static bool isclick;
     public static bool isYes = false;
-    private GameObject change_pos;
     public GameObject DragImage, changeValue, PlayGame;
 
 	// Use this for initialization
 	void Start () {
         PlayGame.SetActive(false);
-        change_pos.SetActive(false);
         count = 0;
         chnagePosition.SetActive(false);
         FottballUI.SetActive(false);

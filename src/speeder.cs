@@ -35,7 +35,7 @@ using GoogleMobileAds.Api;
 		}
 		public void LoadLevel()
 		{
-			
+			StartCoroutine(LevelCoroutine());
 		}
 		
 		IEnumerator speedincrement()

@@ -6,7 +6,7 @@ public class wait : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-
+        StartCoroutine(waitttt());
     }
 
     // Update is called once per frame
