@@ -70,6 +70,7 @@ public class OnlyTimeAttack : MonoBehaviour {
 		PlayerPrefs.SetInt("s3",0);
         Shoot.goolscored = 0;
         MyShootCalculator.shootcount = 0;
+        GameEnd = false;
 		time = (int)timeLeft;
 
         PlayerPrefs.SetInt("g1", 0);
