@@ -14,6 +14,7 @@ using GoogleMobileAds.Api;
 		public static bool isrunning;
 		public static bool ishotplayed;
 		float speed_value;
+		Coroutine sweep;
 		
 		public void Start()
 		{
@@ -29,7 +30,9 @@ using GoogleMobileAds.Api;
 			if(isrunning)
 			{
 				speed_value = 0;
-				StartCoroutine(speedincrement());
+				// One sweep at a time: a new raise replaces the running one.
+				if(sweep != null) StopCoroutine(sweep);
+				sweep = StartCoroutine(speedincrement());
 				isrunning = false;
 			}
 		}
