@@ -4,18 +4,17 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public enum LeanTweenType { linear, easeSpring }
+public enum LeanTweenType { easeSpring }
 
 public class LTDescr
 {
     internal RectTransform target;
     internal bool onY, started;
     internal float to, from, time, delay, elapsed;
-    internal LeanTweenType ease;
 
+    // The spring is the one ease there is.
     public LTDescr setEase(LeanTweenType ease)
     {
-        this.ease = ease;
         return this;
     }
 
@@ -39,7 +38,7 @@ public class LTDescr
         }
         float t = Mathf.Min(1, (elapsed - delay) / time);
         // The spring overshoots and settles: 0 at the start, exactly 1 at the end.
-        float k = ease == LeanTweenType.easeSpring ? 1 - Mathf.Cos(t * Mathf.PI * 2.5f) * Mathf.Pow(1 - t, 2) : t;
+        float k = 1 - Mathf.Cos(t * Mathf.PI * 2.5f) * Mathf.Pow(1 - t, 2);
         float v = from + (to - from) * k;
         target.anchoredPosition3D = onY ? new Vector3(p.x, v, p.z) : new Vector3(v, p.y, p.z);
         return t >= 1;
