@@ -65,6 +65,7 @@ public class ArcadeMode : MonoBehaviour {
 		MyGoalKeeprLevel.missionSuccess=false;
 		Shoot.goolscored=0;
 		isEnd=false;
+		yourscore=0;
 		MyShootCalculator.shootcount=0;
 		highscore=PlayerPrefs.GetInt ("high");
 		// A stored "s" of 1 turns letdo back on, whatever the branch above set.

@@ -137,11 +137,11 @@ public class MyGoalKeeprLevel : MonoBehaviour
 		}
 		else if(Application.loadedLevelName=="1.Shoot arcade")
 		{
-			info.text="Dont Miss Mode Of Game is Unlocked Now";
+			info.text="Timer Mode Of Game is been Unlocked Now";
 		}
 		else if(Application.loadedLevelName=="1.Shoot _timer")
 		{
-			info.text="Timer Mode Of Game is been Unlocked Now";
+			info.text="Dont Miss Mode Of Game is Unlocked Now";
 		}
 		else
 		{

@@ -71,6 +71,7 @@ public class OnlyTimeAttack : MonoBehaviour {
         Shoot.goolscored = 0;
         MyShootCalculator.shootcount = 0;
         GameEnd = false;
+        yourscore = 0;
 		time = (int)timeLeft;
 
         PlayerPrefs.SetInt("g1", 0);

@@ -17,9 +17,7 @@ public class PurchasingMenu : MonoBehaviour {
 	void Start () {
 		
 		CountrySelect = ObjCountry.GetComponent<Text> ();
-		// DeleteAll wipes every saved key on each load, so "country" reads 0 and the first branch
-		// always runs, starting on Brazil.
-		PlayerPrefs.DeleteAll ();
+		// The saved keys outlive the scene, so the picker comes back on the last picked country.
 		int j = PlayerPrefs.GetInt ("country");
 		print (flag_value + "," + j + countryname);
 		// GetInt returns 0 for a missing key, so the else branch needs a stored negative value.

@@ -39,6 +39,9 @@ public class ballposition : MonoBehaviour
 			{
 				Place();
 				placed = true;
+				// A tap made before the ball was placed belongs to no sweep of this kick.
+				speeder.ishotplayed = false;
+				gamecontroller.ishotplayed = false;
 			}
 			// The power-bar tap or the shoot button takes the kick.
 			if(speeder.ishotplayed || gamecontroller.ishotplayed)

@@ -38,6 +38,8 @@ using GoogleMobileAds.Api;
 		}
 		public void LoadLevel()
 		{
+			// The power sweep stops, so only the loading steps write the bar.
+			if(sweep != null) StopCoroutine(sweep);
 			StartCoroutine(LevelCoroutine());
 		}
 		

@@ -50,7 +50,9 @@ public class MenuTests
         Scene.On(bar);
         Host.Frame();
         bar.LoadLevel();
-        Host.Run(1.1f);
+        Host.Run(0.5f);
+        Assert.Equal(0f, bar.LoadingBar.fillAmount);
+        Host.Run(0.6f);
         Assert.Equal(0.1f, bar.LoadingBar.fillAmount);
         Host.Run(9f);
         Assert.Equal(1f, bar.LoadingBar.fillAmount);
@@ -228,6 +230,7 @@ public class MenuTests
         Assert.Equal("Argentina", Scene.TextOf(p.ObjCountry));
         p.left();
         Assert.Equal("Brazil", Scene.TextOf(p.ObjCountry));
+        p.right();
         GameMode.levelname = "arcade";
         DemoShoot.iswall = true;
         Shoot.playerchances = 0;
@@ -237,7 +240,8 @@ public class MenuTests
         Assert.Equal(10, Shoot.playerchances);
         Assert.Equal(1, PlayerPrefs.GetInt("ar"));
         Assert.False(DemoShoot.iswall);
-        Countries();
+        Assert.Equal("Argentina", Scene.TextOf(Countries(false).ObjCountry));
+        Assert.Equal(1, PlayerPrefs.GetInt("ar"));
         Scene.Press();
         Assert.Equal("4.ShootAI", Application.loadedLevelName);
     }
@@ -306,9 +310,10 @@ public class MenuTests
         return Scene.On(g);
     }
 
-    static PurchasingMenu Countries()
+    // Opened afresh, or visited again with the saved keys kept.
+    static PurchasingMenu Countries(bool fresh = true)
     {
-        Scene.Open("countryselect");
+        if (fresh) Scene.Open("countryselect");
         PurchasingMenu p = Scene.Add<PurchasingMenu>();
         p.ObjCountry = Scene.Text("country");
         p.lockImgArcade = Sprites(40);

@@ -92,7 +92,7 @@ public class ModeTests
         Scene.Open("1.Shoot arcade");
         PlayerPrefs.SetInt("ar", 1);
         PlayerPrefs.SetInt("high", 200);
-        ArcadeMode.yourscore = 0;
+        ArcadeMode.yourscore = 630; // as the last game left it
         ArcadeMode a = Scene.Add<ArcadeMode>();
         a.ChancesObj = Scene.Text(); a.ScoreObj = Scene.Text();
         a.ObjShoots = Scene.Text(); a.ObjGoals = Scene.Text(); a.ObjSuccess = Scene.Text();
@@ -122,7 +122,7 @@ public class ModeTests
     {
         Scene.Open("1.Shoot _timer");
         OnlyTimeAttack.GameEnd = true; // as the last round left it
-        OnlyTimeAttack.yourscore = 0;
+        OnlyTimeAttack.yourscore = 630;
         Scene.On(Scene.Add<GoalKeeperLevel>());
         OnlyTimeAttack t = Scene.Add<OnlyTimeAttack>();
         t.TimeObj = Scene.Text(); t.ScoreObj = Scene.Text();
@@ -263,9 +263,10 @@ public class ModeTests
     [Fact]
     public void UnlocksNeedTheirScoreAndTheEndOrTimeLeft()
     {
+        MyGoalKeeprLevel u = null;
         Func<string, Action, bool> unlocks = (scene, set) =>
         {
-            Unlock(scene);
+            u = Unlock(scene);
             set();
             Host.Frame();
             return MyGoalKeeprLevel.missionSuccess;
@@ -275,8 +276,10 @@ public class ModeTests
         ArcadeMode.yourscore = 48000;
         Assert.False(unlocks("1.Shoot arcade", () => Shoot.playerchances = 1));
         Assert.True(unlocks("1.Shoot arcade", () => Shoot.playerchances = 0));
+        Assert.Equal("Timer Mode Of Game is been Unlocked Now", Scene.TextOf(u.InfoText));
         OnlyTimeAttack.yourscore = 45000;
         Assert.False(unlocks("1.Shoot _timer", () => OnlyTimeAttack.time = 0));
         Assert.True(unlocks("1.Shoot _timer", () => OnlyTimeAttack.time = 1));
+        Assert.Equal("Dont Miss Mode Of Game is Unlocked Now", Scene.TextOf(u.InfoText));
     }
 }

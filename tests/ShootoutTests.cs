@@ -104,9 +104,11 @@ public class ShootoutTests
             else
             {
                 Host.Run(0.8f);
+                Assert.Equal(0f, body.velocity.z);
                 bar.obclickimage();
             }
             Until(() => body.velocity.z > 0);
+            if (!keeping) bar.obclickimage(); // a tap during the flight
             if (i < goals) Host.Trigger(net.gameObject, ball.GetComponent<Collider>());
             Until(() => (keeping ? gamecontroller.aikick : gamecontroller.plkick) == i + 1);
         }
