@@ -34,9 +34,8 @@ public class ArcadeMode : MonoBehaviour {
 		txtHighScore=ObjHighScore.GetComponent<Text>();
 		txtSuccess=ObjSuccess.GetComponent<Text>();
 		txtYourScore=ObjYourScore.GetComponent<Text>();
-		// Each time the scene loads, the "s1" and "g1" to "g6" keys are reset to 0.
-		PlayerPrefs.SetInt ("s1",0);
-		print ("s1 set zero");
+		// Each time the scene loads, the "g1" to "g6" keys are reset to 0. "s1" is reset when the
+		// mode is picked, so an intro dismissed once stays hidden on a replay.
 		PlayerPrefs.SetInt ("g1",0);
 
 		PlayerPrefs.SetInt ("g2",0);

@@ -7,6 +7,7 @@ public class AutoTypeText : MonoBehaviour
     public float letterPause = 0.2f;
     public AudioClip sound;
     private string word;
+    private string message;
     // Use this for initialization
 
     public void Start()
@@ -26,12 +27,13 @@ public class AutoTypeText : MonoBehaviour
         }
     }
     /// <summary>
-    /// Enabling the object again re-reads the text and restarts typing. At that point the text is
-    /// whatever OnDisable left, which is empty.
+    /// Enabling the object restarts typing. The message is read from the text on the first enable
+    /// only, because OnDisable empties the text.
     /// </summary>
     public void OnEnable()
     {
-        word = GetComponent<Text>().text;
+        if (message == null) message = GetComponent<Text>().text;
+        word = message;
         GetComponent<Text>().text = string.Empty;
 
         if (PlayerPrefs.GetInt("s") != 1)

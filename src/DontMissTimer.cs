@@ -87,10 +87,10 @@ public class DontMissTimer : MonoBehaviour
         MyMenu.playbool = true;
 
         // count limits this block to the first ended frame. With 7 goals from 10 shots, pers is 70
-        // and ss is "70%". With zero shots, pers is NaN or infinity and its int cast is undefined.
+        // and ss is "70%". With zero shots, pers is 0.
         if (GameEnd && count<1 )
         {
-            pers = (float)Shoot.goolscored / (float)MyShootCalculator.shootcount * 100f;
+            pers = MyShootCalculator.shootcount>0 ? (float)Shoot.goolscored / (float)MyShootCalculator.shootcount * 100f : 0f;
             ss = ((int)pers).ToString()+"%";
             count++;
 

@@ -19,10 +19,9 @@ public class MyMenu : MonoBehaviour {
 	// Use this for initialization
 	public void soundOn()
 	{
-		// Stores the same key values as soundoff; only the listener pause and the visible button
-		// differ.
-		PlayerPrefs.SetInt("SoundOff",1);
-		PlayerPrefs.SetInt("SoundOn",0);
+		// Stores sound as on, the values Start writes as the default.
+		PlayerPrefs.SetInt("SoundOff",0);
+		PlayerPrefs.SetInt("SoundOn",1);
 		AudioListener.pause = false;
 		SoundON.SetActive (false);
 		SoundOff.SetActive (true);
@@ -60,6 +59,7 @@ public class MyMenu : MonoBehaviour {
 		// Reverses the Escape slide: exit panel back by 1245, main panel back by 530.
 		StartCoroutine(TweenCall("XAxis", existPannel, (-1245.0f),0.8f,0));
 		StartCoroutine(TweenCall("XAxis", mainpannel, (530.0f),0.8f,0));
+		ispress = false;
 
 	}
 	public void OK()
@@ -97,9 +97,10 @@ public class MyMenu : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Each Escape press shows an ad, queues the next one and slides both panels again.
-		// Repeated presses keep shifting them further.
-		if (Input.GetKeyDown (KeyCode.Escape)) {
+		// An Escape press shows an ad, queues the next one and slides both panels. ispress holds
+		// until no() slides them back, so the exit prompt comes in once.
+		if (Input.GetKeyDown (KeyCode.Escape) && !ispress) {
+			ispress = true;
 			StartApp.StartAppWrapper.showAd();
 			StartApp.StartAppWrapper.loadAd();
 			StartCoroutine(TweenCall("XAxis", existPannel, (1245.0f),0.8f,0));

@@ -469,6 +469,8 @@ public class PurchasingMenu : MonoBehaviour {
             // ArcadeMode.
             Shoot.playerchances = 10;
 			PlayerPrefs.SetInt("ar",1);
+			PlayerPrefs.SetInt ("s1",0);
+			print ("s1 set zero");
             PlayerPrefs.SetInt("currentscore", 0);
             Application.LoadLevel("1.Shoot arcade");
         }

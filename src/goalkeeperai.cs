@@ -43,6 +43,7 @@ public class goalkeeperai : MonoBehaviour
     }
     public void moveright(float height)
     {
+		this.anm.SetFloat("direction",0f);
 		this.anm.SetFloat("height",height);
 		this.anm.Play("save",0,0.8f);
 		StartCoroutine(waiter());

@@ -64,9 +64,9 @@ public class tosser : MonoBehaviour
 	
 	public void toss()
 	{
-		// The int overload excludes 10, so values are 1 to 9. Heads (even) comes up 4 times in 9,
-		// tails 5 times in 9.
-		tossint = Random.Range(1,10);
+		// The int overload excludes 11, so values are 1 to 10. Heads (even) and tails (odd) come up
+		// 5 times in 10 each.
+		tossint = Random.Range(1,11);
 		showtoss();
 	}
 	

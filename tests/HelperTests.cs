@@ -20,6 +20,10 @@ public class HelperTests
         Host.Run(0.6f);
         Assert.Equal("Goal", text.text);
         Assert.Contains(typer.sound, audio.played);
+        typer.gameObject.SetActive(false);
+        Scene.On(typer);
+        Host.Run(1f);
+        Assert.Equal("Goal", text.text);
         PlayerPrefs.SetInt("s", 1);
         AutoTypeText skipped = Scene.Add<AutoTypeText>();
         skipped.gameObject.AddComponent<Text>().text = "Goal";

@@ -234,11 +234,13 @@ public class MenuTests
         GameMode.levelname = "arcade";
         DemoShoot.iswall = true;
         Shoot.playerchances = 0;
+        PlayerPrefs.SetInt("s1", 1); // the last arcade's intro was dismissed
         p.OKGo();
         Host.Frame();
         Assert.Equal("1.Shoot arcade", Application.loadedLevelName);
         Assert.Equal(10, Shoot.playerchances);
         Assert.Equal(1, PlayerPrefs.GetInt("ar"));
+        Assert.Equal(0, PlayerPrefs.GetInt("s1"));
         Assert.False(DemoShoot.iswall);
         Assert.Equal("Argentina", Scene.TextOf(Countries(false).ObjCountry));
         Assert.Equal(1, PlayerPrefs.GetInt("ar"));

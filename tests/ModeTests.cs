@@ -93,12 +93,7 @@ public class ModeTests
         PlayerPrefs.SetInt("ar", 1);
         PlayerPrefs.SetInt("high", 200);
         ArcadeMode.yourscore = 630; // as the last game left it
-        ArcadeMode a = Scene.Add<ArcadeMode>();
-        a.ChancesObj = Scene.Text(); a.ScoreObj = Scene.Text();
-        a.ObjShoots = Scene.Text(); a.ObjGoals = Scene.Text(); a.ObjSuccess = Scene.Text();
-        a.ObjYourScore = Scene.Text(); a.ObjHighScore = Scene.Text();
-        a.EndPannel = Scene.Panel(); a.PausePannel = Scene.Panel();
-        Scene.On(a);
+        ArcadeMode a = Arcade();
         DisableObject intro = Pitch();
         Host.Frame();
         intro.m_disable();
@@ -115,6 +110,20 @@ public class ModeTests
         Assert.Equal("1.Shoot arcade", Application.loadedLevelName);
         Assert.Equal(10, Shoot.playerchances);
         Assert.Equal(0, ArcadeMode.yourscore);
+        intro = Pitch();
+        Arcade();
+        Host.Frame();
+        Assert.False(intro.gameObject.activeSelf || ArcadeMode.letdo);
+    }
+
+    static ArcadeMode Arcade()
+    {
+        ArcadeMode a = Scene.Add<ArcadeMode>();
+        a.ChancesObj = Scene.Text(); a.ScoreObj = Scene.Text();
+        a.ObjShoots = Scene.Text(); a.ObjGoals = Scene.Text(); a.ObjSuccess = Scene.Text();
+        a.ObjYourScore = Scene.Text(); a.ObjHighScore = Scene.Text();
+        a.EndPannel = Scene.Panel(); a.PausePannel = Scene.Panel();
+        return Scene.On(a);
     }
 
     [Fact]

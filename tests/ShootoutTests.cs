@@ -269,6 +269,7 @@ public class ShootoutTests
         Assert.True(Lit(markers, 0));
         Assert.Equal(1f, anim.values["direction"]);
         keeper.moveright(0.7f);
+        Assert.Equal(0f, anim.values["direction"]);
         Assert.Equal("save", anim.state);
         Assert.Equal(0.7f, anim.values["height"]);
         keeper.moveCENTER(0.3f);
