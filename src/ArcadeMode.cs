@@ -20,7 +20,7 @@ public class ArcadeMode : MonoBehaviour {
 	int count;
 	bool unityplay;
 	float pers;
-	GameObject s1;
+	GameObject intro;
 	string ss;
 	bool isaddplay;
 	
@@ -50,8 +50,8 @@ public class ArcadeMode : MonoBehaviour {
 	if(PlayerPrefs.GetInt ("s1")==1)
 		   {
 		print (PlayerPrefs.GetInt ("incindition"));
-        s1=GameObject.FindGameObjectWithTag("p1");
-		s1.SetActive(false);
+        intro=GameObject.FindGameObjectWithTag("p1");
+		intro.SetActive(false);
 		ArcadeMode.letdo=false;
 		   }
 		else{

@@ -4,11 +4,11 @@ using UnityEngine.UI;
 public class DisableObject : MonoBehaviour
 {
 
-    GameObject s1;
+    GameObject intro;
 	// Use this for initialization
 	void Start ()
     {
-        s1 = GameObject.FindGameObjectWithTag("p1");
+        intro = GameObject.FindGameObjectWithTag("p1");
         
 }
 	
@@ -49,7 +49,7 @@ public class DisableObject : MonoBehaviour
         }
             // This runs for every scene, including names not matched above. It needs Start to have
             // found a "p1" object.
-            s1.SetActive(false);
+            intro.SetActive(false);
 
     }
 }

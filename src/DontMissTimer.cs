@@ -11,7 +11,7 @@ public class DontMissTimer : MonoBehaviour
     public GUISkin skin;
     int targetscore;
     public static int yourscore;
-    GameObject s1;
+    GameObject intro;
     public static bool letdo=true;
     public static int level;
     int time;
@@ -63,8 +63,8 @@ public class DontMissTimer : MonoBehaviour
         // DisableObject stores for this scene.
         if (PlayerPrefs.GetInt("s2") == 1)
         {
-            s1 = GameObject.FindGameObjectWithTag("p1");
-            s1.SetActive(false);
+            intro = GameObject.FindGameObjectWithTag("p1");
+            intro.SetActive(false);
             letdo = false;
 
         }

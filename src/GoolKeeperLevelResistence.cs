@@ -5,28 +5,28 @@ public class GoolKeeperLevelResistence : MonoBehaviour
 {
     public GUISkin skin;
     public static string str = "waiting";
-    int t;
-    string s1;
+    int level;
+    string message;
     string strv = "5";
     // Use this for initialization
     void Start()
     {
         // "gklevel" maps to a message: 0 to 1 is Normal, 2 to 4 is Medium, and anything else,
         // including negatives, is full.
-        t = PlayerPrefs.GetInt("gklevel");
+        level = PlayerPrefs.GetInt("gklevel");
 
         //*** GoolKeeper Modes **//
-        if (t >= 0 && t < 2)
+        if (level >= 0 && level < 2)
         {
-            s1 = "Goal Keeper Resistence is Normal";
+            message = "Goal Keeper Resistence is Normal";
         }
-        else if (t >= 2 && t <= 4)
+        else if (level >= 2 && level <= 4)
         {
-            s1 = "Goal Keeper Resistence is Medium";
+            message = "Goal Keeper Resistence is Medium";
         }
         else
         {
-            s1 = "Goal Keeper Resistence is full";
+            message = "Goal Keeper Resistence is full";
         }
     }
 
@@ -47,7 +47,7 @@ public class GoolKeeperLevelResistence : MonoBehaviour
            
         }
         
-        GUI.Label(new Rect(Screen.width * 0.35f,Screen.height * 0.28f,Screen.width * 0.55f, Screen.height *0.5f), s1, skin.customStyles[86]);
+        GUI.Label(new Rect(Screen.width * 0.35f,Screen.height * 0.28f,Screen.width * 0.55f, Screen.height *0.5f), message, skin.customStyles[86]);
         
     }
 }

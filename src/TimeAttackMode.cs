@@ -26,7 +26,7 @@ public class TimeAttackMode : MonoBehaviour
     bool isaddplay;
     int y;
     int pannelCounter;
-    GameObject s1, s2;
+    GameObject intro, s2;
 
     bool pause;
     public bool counter;
@@ -56,8 +56,8 @@ public class TimeAttackMode : MonoBehaviour
         // the countdown run. This throws if no active object has that tag.
         if (PlayerPrefs.GetInt("s") == 1)
         {
-            s1 = GameObject.FindGameObjectWithTag("p1");
-            s1.SetActive(false);
+            intro = GameObject.FindGameObjectWithTag("p1");
+            intro.SetActive(false);
             letdo = false;
 
         }

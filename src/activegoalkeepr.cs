@@ -1,12 +1,12 @@
 using UnityEngine;
 
 public class activegoalkeepr : MonoBehaviour {
-    GameObject s2;
+    GameObject keeper;
 
     // Use this for initialization
     void Start () {
         // This caches the object tagged gk. m_disable throws if none was active at Start.
-        s2 = GameObject.FindGameObjectWithTag("gk");
+        keeper = GameObject.FindGameObjectWithTag("gk");
 	
 	}
 	
@@ -17,6 +17,6 @@ public class activegoalkeepr : MonoBehaviour {
 
     public void m_disable()
     {
-        s2.SetActive(false);
+        keeper.SetActive(false);
     }
 }
