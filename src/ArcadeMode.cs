@@ -19,9 +19,9 @@ public class ArcadeMode : MonoBehaviour {
 	
 	int count;
 	bool unityplay;
-	float pers;
+	float percent;
 	GameObject intro;
-	string ss;
+	string successRate;
 	bool isaddplay;
 	
 	void Start()
@@ -97,15 +97,15 @@ public class ArcadeMode : MonoBehaviour {
 
 			}
 		
-			// count and m keep this block and the end-panel block to one run per scene load, even
-			// though isEnd stays true every frame. For example, 7 goals from 10 shots gives 70,
-			// shown as "70%". The int cast drops the fraction, so 2 goals from 3 shots shows
+			// count and endPanelCount keep this block and the end-panel block to one run per scene
+			// load, even though isEnd stays true every frame. For example, 7 goals from 10 shots
+			// gives 70, shown as "70%". The int cast drops the fraction, so 2 goals from 3 shots shows
 			// "66%".
 			if(count<1)
 			{
-				pers=(((float)Shoot.goolscored/(float)MyShootCalculator.shootcount)*100.0f);
+				percent=(((float)Shoot.goolscored/MyShootCalculator.shootcount)*100.0f);
 
-				ss=(((int)pers).ToString()+"%");
+				successRate=(((int)percent).ToString()+"%");
 				count++;
 			}
 		}
@@ -125,24 +125,24 @@ public class ArcadeMode : MonoBehaviour {
 		if(isEnd)
 		{
 			MyGoalKeeprLevel.temp2=0;
-			if(m < 1)
+			if(endPanelCount < 1)
 			{
 				
 				txtShoots.text = (MyShootCalculator.shootcount).ToString();
 				txtGoals.text = (Shoot.goolscored).ToString();
-				txtSuccess.text =ss;
+				txtSuccess.text =successRate;
 				txtYourScore.text = (yourscore).ToString();
 				txtHighScore.text =(PlayerPrefs.GetInt ("high")).ToString();
 				StartCoroutine( TweenCall("XAxis",EndPannel,-1303,0.8f,0 ));
 				
-				m++;
+				endPanelCount++;
 		}
 			if(isaddplay==false){
 		    }
 			
 		}
 	}
-	int m;
+	int endPanelCount;
 	
 	Text txtShoots,txtGoals,txtSuccess,txtYourScore,txtHighScore;
 	public GameObject ObjShoots,ObjGoals,ObjSuccess,ObjYourScore,ObjHighScore;

@@ -24,7 +24,7 @@ public class DontMissTimer : MonoBehaviour
     bool uintyplay;
     public GameObject ObjScore;
     Text txtScore;
-    string ss;
+    string successRate;
     Text txtShoots;
     Text txtGoals;
     Text txtSuccess;
@@ -37,9 +37,9 @@ public class DontMissTimer : MonoBehaviour
     public GameObject ObjHighScore;
     public RectTransform EndPannel;
     public RectTransform PausePannel;
-    int m;
+    int endPanelCount;
     int count;
-    float pers;
+    float percent;
     void Start()
     {
 		unityplay = false;
@@ -86,12 +86,12 @@ public class DontMissTimer : MonoBehaviour
     {
         MyMenu.playbool = true;
 
-        // count limits this block to the first ended frame. With 7 goals from 10 shots, pers is 70
-        // and ss is "70%". With zero shots, pers is 0.
+        // count limits this block to the first ended frame. With 7 goals from 10 shots, percent is
+        // 70 and successRate is "70%". With zero shots, percent is 0.
         if (GameEnd && count<1 )
         {
-            pers = MyShootCalculator.shootcount>0 ? (float)Shoot.goolscored / (float)MyShootCalculator.shootcount * 100f : 0f;
-            ss = ((int)pers).ToString()+"%";
+            percent = MyShootCalculator.shootcount>0 ? (float)Shoot.goolscored / MyShootCalculator.shootcount * 100f : 0f;
+            successRate = ((int)percent).ToString()+"%";
             count++;
 
         }
@@ -111,19 +111,19 @@ public class DontMissTimer : MonoBehaviour
                 PlayerPrefs.SetInt("highDont", yourscore);
             }
 
-            // m keeps the end panel to one fill and one slide. A second slide would move it
-            // another 1303 units.
-            if (m<1)
+            // endPanelCount keeps the end panel to one fill and one slide. A second slide would move
+            // it another 1303 units.
+            if (endPanelCount<1)
             {
                 
                 txtShoots.text = MyShootCalculator.shootcount.ToString();
                 txtGoals.text = Shoot.goolscored.ToString();
-                txtSuccess.text = ss;
+                txtSuccess.text = successRate;
                 txtYourScore.text = yourscore.ToString();
                 txtHighScore.text = PlayerPrefs.GetInt("highDont").ToString();
 
                 StartCoroutine(TweenCall("XAxis", EndPannel, -1303f, 0.8f, 0));
-                m++;
+                endPanelCount++;
             }
             if (!unityplay)
             {

@@ -3,11 +3,11 @@ using UnityEngine;
 public class MissedCount : MonoBehaviour
 {
     public AudioClip clip_two;
-    public static AudioSource ss;
+    public static AudioSource audioSource;
     // Use this for initialization
     void Start()
     {
-        ss = GetComponent<AudioSource>();
+        audioSource = GetComponent<AudioSource>();
 
     }
 
@@ -26,6 +26,6 @@ public class MissedCount : MonoBehaviour
             DontMissTimer.GameEnd = true;
         }
         // The clip plays on every trigger entry, goal or not, from the object's own AudioSource.
-        ss.PlayOneShot(clip_two);
+        audioSource.PlayOneShot(clip_two);
     }
 }

@@ -41,10 +41,10 @@ public class OnlyTimeAttack : MonoBehaviour {
 	bool pause;
 	public static bool letdo;
 	int count;
-	float pers;
+	float percent;
 	bool unityplay;
-	string ss;
-	int m;
+	string successRate;
+	int endPanelCount;
 	// Use this for initialization
 	void Start () 
 	{
@@ -104,8 +104,8 @@ public class OnlyTimeAttack : MonoBehaviour {
 			
 			// Goal percentage with division by zero avoided: 7 goals from 10 shots gives 70, no
 			// shots gives 0.
-			pers=MyShootCalculator.shootcount>0 ? ((float)Shoot.goolscored/(float)MyShootCalculator.shootcount)*100 : 0f;
-			ss=((int)(pers)).ToString()+"%";
+			percent=MyShootCalculator.shootcount>0 ? ((float)Shoot.goolscored/MyShootCalculator.shootcount)*100 : 0f;
+			successRate=((int)(percent)).ToString()+"%";
 			
 			count ++;
 		}
@@ -122,17 +122,17 @@ public class OnlyTimeAttack : MonoBehaviour {
 			{
 				PlayerPrefs.SetInt("highTime",yourscore);
 			}
-			// m keeps the results panel from being refilled and tweened again every frame after
-			// the end.
-			if(m<1)
+			// endPanelCount keeps the results panel from being refilled and tweened again every frame
+			// after the end.
+			if(endPanelCount<1)
 			{
 			txtShoots.text=MyShootCalculator.shootcount.ToString();
 			txtGoals.text=Shoot.goolscored.ToString();
-			txtSuccess.text=ss;
+			txtSuccess.text=successRate;
 			txtYourScore.text=yourscore.ToString();
 			txtHighScore.text=PlayerPrefs.GetInt("highTime").ToString();
 				StartCoroutine(TweenCall("XAxis", EndPannel, (-1303.0f),0.8f,0));
-				m++;
+				endPanelCount++;
 			}
 			if(!unityplay)
 			{
