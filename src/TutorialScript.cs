@@ -47,7 +47,7 @@ public class TutorialScript : MonoBehaviour {
         // coroutine sets it back to 0.
         if (isclick && gamecounter < 1)
         {
-            StartCoroutine(my_method(4));
+            StartCoroutine(restoreDragHint(4));
             gamecounter++;
             isclick = false;
 
@@ -58,7 +58,8 @@ public class TutorialScript : MonoBehaviour {
         }
         print(isclick + "," + gamecounter);
         // After more than one goal, the change-position hint replaces the drag hint.
-        // positionChange limits my_method2 to one run, and that run resets it after 2 s.
+        // positionChange limits hideChangePositionHint to one run, and that run resets it after
+        // 2 s.
         if (changePos && Shoot.goolscored>1 )
         {
             gamecounter++;
@@ -69,7 +70,7 @@ public class TutorialScript : MonoBehaviour {
             if(positionChange<1)
             {
                 changePos = true;
-                StartCoroutine(my_method2());
+                StartCoroutine(hideChangePositionHint());
                 positionChange++;
             }
         }
@@ -86,9 +87,9 @@ public class TutorialScript : MonoBehaviour {
     }
 
 
-    IEnumerator my_method(int ss)
+    IEnumerator restoreDragHint(int seconds)
     {
-        yield return new WaitForSeconds(ss);
+        yield return new WaitForSeconds(seconds);
         isYes = false;
         count = 0;
         gamecounter = 0;
@@ -105,7 +106,7 @@ public class TutorialScript : MonoBehaviour {
 
     }
 
-    IEnumerator my_method2( )
+    IEnumerator hideChangePositionHint( )
     {
         yield return new WaitForSeconds(2);
         isYes = false;
@@ -119,13 +120,13 @@ public class TutorialScript : MonoBehaviour {
     }
 
     /// <summary>
-    /// This also sets isclick, so on the next frame Update starts my_method(4) in addition to the
-    /// one-second call made here.
+    /// This also sets isclick, so on the next frame Update starts restoreDragHint(4) in addition to
+    /// the one-second call made here.
     /// </summary>
     public void resetDemo()
     {
         PlayGame.SetActive(true);
-        StartCoroutine(my_method(1));
+        StartCoroutine(restoreDragHint(1));
         HandTexture2.SetActive(false);
         changeValue.SetActive(false);
         chnagePosition.SetActive(false);

@@ -9,7 +9,7 @@ public class goalkeeperai : MonoBehaviour
 {
 	public GameObject gk;
 	public GameObject[] KEEPERAI;
-	private Animator anm;
+	private Animator animator;
 	public static bool isactiveme;
 	public static bool isstop;
 	
@@ -19,7 +19,7 @@ public class goalkeeperai : MonoBehaviour
     {
 		// gamecontroller reads this static to decide whether to enable the AI keeper.
 		isactiveme = true;
-        this.anm = base.GetComponent<Animator>();
+        animator = GetComponent<Animator>();
     }
 	
     // Update is called once per frame
@@ -27,7 +27,7 @@ public class goalkeeperai : MonoBehaviour
     {
 		if(isstop)
 		{
-			anm.SetInteger("move",0);
+			animator.SetInteger("move",0);
 		}
         
     }
@@ -35,25 +35,25 @@ public class goalkeeperai : MonoBehaviour
     public void moveleft(float height)
     {
 		
-        this.anm.SetFloat("direction",1f);
-		this.anm.SetFloat("height",height);
+        animator.SetFloat("direction",1f);
+		animator.SetFloat("height",height);
 		// Starts the save clip 80 percent of the way through.
-		this.anm.Play("save",0,0.8f);
+		animator.Play("save",0,0.8f);
 		StartCoroutine(waiter());
     }
     public void moveright(float height)
     {
-		this.anm.SetFloat("direction",0f);
-		this.anm.SetFloat("height",height);
-		this.anm.Play("save",0,0.8f);
+		animator.SetFloat("direction",0f);
+		animator.SetFloat("height",height);
+		animator.Play("save",0,0.8f);
 		StartCoroutine(waiter());
     }
     public void moveCENTER(float height)
     {
 		// For 2 seconds Update forces move to 0, then waitermiddle clears the flag.
 		isstop = true;
-		this.anm.SetFloat("height",height);
-		this.anm.Play("save center",0,0.1f);
+		animator.SetFloat("height",height);
+		animator.Play("save center",0,0.1f);
 		StartCoroutine(waitermiddle());
     }
 	public void onher()

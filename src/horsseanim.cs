@@ -15,7 +15,7 @@ public class horsseanim : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        StartCoroutine(emi());
+        StartCoroutine(flip());
     }
 
     // Update is called once per frame
@@ -24,7 +24,7 @@ public class horsseanim : MonoBehaviour
 	
     }
 
-    IEnumerator emi()
+    IEnumerator flip()
     {
         while (i <= tx.Length)
         {

@@ -6,7 +6,7 @@ public class wait : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        StartCoroutine(waitttt());
+        StartCoroutine(loadNextScene());
     }
 
     // Update is called once per frame
@@ -15,7 +15,7 @@ public class wait : MonoBehaviour
 
     }
 
-    IEnumerator waitttt()
+    IEnumerator loadNextScene()
     {
 
         yield return new WaitForSeconds(2);

@@ -7,7 +7,7 @@ public class waitMain : MonoBehaviour {
 	void Start () {
         // StartApp is initialised and an ad is requested during the 3-second wait before 4.ShootAI
         // loads.
-        StartCoroutine(waitttt());
+        StartCoroutine(loadMenu());
         StartApp.StartAppWrapper.init();
         StartApp.StartAppWrapper.loadAd();
 	}
@@ -19,7 +19,7 @@ public class waitMain : MonoBehaviour {
 
 
 
-    IEnumerator waitttt()
+    IEnumerator loadMenu()
     {
 
         yield return new WaitForSeconds(3);
