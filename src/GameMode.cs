@@ -12,8 +12,6 @@ public class GameMode : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        int tatget = PlayerPrefs.GetInt("TargetScore");
-        int level = PlayerPrefs.GetInt("Level");
 
     }
 

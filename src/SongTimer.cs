@@ -11,7 +11,7 @@ public class SongTimer : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        LineDrawer = GetComponent(typeof(LineRenderer)) as LineRenderer;
+        LineDrawer = GetComponent<LineRenderer>();
     }
 
     // Update is called once per frame

@@ -24,7 +24,7 @@ public class TimeAttackMode : MonoBehaviour
     public static bool level_cleared;
     public static bool level_failed;
     bool isaddplay;
-    int y;
+    int nextTarget;
     int pannelCounter;
     GameObject intro, s2;
 
@@ -202,44 +202,44 @@ public class TimeAttackMode : MonoBehaviour
     /// </summary>
     void calculateScore()
     {
-        int t = PlayerPrefs.GetInt("TargetScore");
-        int s = PlayerPrefs.GetInt("PScore");
-        if (t > 3)
+        int target = PlayerPrefs.GetInt("TargetScore");
+        int score = PlayerPrefs.GetInt("PScore");
+        if (target > 3)
         {
-            if (t % 3 == 0)
+            if (target % 3 == 0)
             {
-                y = s + 1500;
+                nextTarget = score + 1500;
             }
-            else if (t % 5 == 0)
+            else if (target % 5 == 0)
             {
-                y = s + 2200;
+                nextTarget = score + 2200;
             }
-            else if (t % 5 == 0)
+            else if (target % 5 == 0)
             {
-                y = s + 3200;
+                nextTarget = score + 3200;
             }
             else
             {
-                y = t + 3700;
+                nextTarget = target + 3700;
             }
         }
-        else if (t == 2)
+        else if (target == 2)
         {
             print("in condition 1" + 5);
-            y = t + 3300;
+            nextTarget = target + 3300;
 
         }
 
-        else if (t == 1)
+        else if (target == 1)
         {
             print("in condition 1" + 6);
-            y = t + 2100;
+            nextTarget = target + 2100;
         }
         else
         {
-            y = 1600;
+            nextTarget = 1600;
         }
-        PlayerPrefs.SetInt("TargetScore", y);
+        PlayerPrefs.SetInt("TargetScore", nextTarget);
     }
 
 
@@ -251,47 +251,47 @@ public class TimeAttackMode : MonoBehaviour
     public static void timemanage()
     {
         MyGoalKeeprLevel.countr = true;
-        int s = PlayerPrefs.GetInt("PScore");
+        int score = PlayerPrefs.GetInt("PScore");
 
-        if (s <= 3000)
+        if (score <= 3000)
         {
             timeLeft = 120;
             TimeAttackMode.time = (int)timeLeft;
         }
 
-        else if (s >= 3000 && s <= 5000)
+        else if (score >= 3000 && score <= 5000)
         {
             timeLeft = 140;
             TimeAttackMode.time = (int)timeLeft;
         }
-        else if (s >= 5000 && s <= 7000)
+        else if (score >= 5000 && score <= 7000)
         {
             timeLeft = 140;
             TimeAttackMode.time = (int)timeLeft;
         }
-        else if (s >= 7000 && s <= 9000)
+        else if (score >= 7000 && score <= 9000)
         {
             timeLeft = 140;
             TimeAttackMode.time = (int)timeLeft;
         }
-        else if (s >= 9000 && s <= 12000)
+        else if (score >= 9000 && score <= 12000)
         {
             timeLeft = 140;
             TimeAttackMode.time = (int)timeLeft;
         }
-        else if (s >= 12000 && s <= 13000)
-        {
-            timeLeft = 140;
-
-            TimeAttackMode.time = (int)timeLeft;
-        }
-        else if (s >= 13000 && s <= 15000)
+        else if (score >= 12000 && score <= 13000)
         {
             timeLeft = 140;
 
             TimeAttackMode.time = (int)timeLeft;
         }
-        else if (s >= 15000 && s <= 17000)
+        else if (score >= 13000 && score <= 15000)
+        {
+            timeLeft = 140;
+
+            TimeAttackMode.time = (int)timeLeft;
+        }
+        else if (score >= 15000 && score <= 17000)
         {
 
             // Only the 15001-17000 band also sets the goalkeeper level.
@@ -301,43 +301,43 @@ public class TimeAttackMode : MonoBehaviour
             TimeAttackMode.time = (int)timeLeft;
 
         }
-        else if (s >= 17000 && s <= 19000)
+        else if (score >= 17000 && score <= 19000)
         {
             timeLeft = 140;
 
             TimeAttackMode.time = (int)timeLeft;
         }
-        else if (s >= 19000 && s <= 21000)
+        else if (score >= 19000 && score <= 21000)
         {
             timeLeft = 140;
 
             TimeAttackMode.time = (int)timeLeft;
         }
-        else if (s >= 21000 && s <= 23000)
+        else if (score >= 21000 && score <= 23000)
         {
             timeLeft = 170;
 
             TimeAttackMode.time = (int)timeLeft;
         }
-        else if (s >= 23000 && s <= 25000)
+        else if (score >= 23000 && score <= 25000)
         {
             timeLeft = 190;
 
             TimeAttackMode.time = (int)timeLeft;
         }
-        else if (s >= 25000)
+        else if (score >= 25000)
         {
             timeLeft = 210;
 
             TimeAttackMode.time = (int)timeLeft;
         }
-        else if (s >= 22000)
+        else if (score >= 22000)
         {
             timeLeft = 240;
 
             TimeAttackMode.time = (int)timeLeft;
         }
-        else if (s == 25000)
+        else if (score == 25000)
         {
             timeLeft = 280;
 

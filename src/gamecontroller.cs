@@ -37,7 +37,7 @@ public class gamecontroller : MonoBehaviour
 	public static int plkick;
 	public GameObject player;
 	public GameObject kickbutton;
-	private bool adkey;
+	private bool resultPending;
 	private bool part1;
 	private bool part2;
 	public GameObject imagewait;
@@ -72,7 +72,7 @@ public class gamecontroller : MonoBehaviour
 		// These values are static and survive a scene reload, so restart depends on this reset.
 		Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID", false);
 		gameend = false;
-		adkey = true;
+		resultPending = true;
 		goals[0] = 0;
 		goals[1] = 0;
 		goals[2] = 0;
@@ -198,9 +198,9 @@ public class gamecontroller : MonoBehaviour
 		{
 			if (aiscorer==playerscorer)
 			{
-				// adkey makes the result block run once, even though Update keeps matching the
-				// condition.
-				if(adkey)
+				// resultPending makes the result block run once, even though Update keeps matching
+				// the condition.
+				if(resultPending)
 				{
 					
 					gameend = true;
@@ -208,34 +208,34 @@ public class gamecontroller : MonoBehaviour
 					fire.SetActive(true);
 					celebration.SetActive(true);
 					celebrationtext.text = "Draw";
-					adkey = false;
+					resultPending = false;
 					StartCoroutine(drawn());
 				}
 			}
 			else if (aiscorer>playerscorer)
 			{
 				
-				if(adkey)
+				if(resultPending)
 				{
 					gameend = true;
 					imager.SetActive(false);
 					celebration.SetActive(true);
 					celebrationtext.text = "You Loose";
 				
-					adkey = false;
+					resultPending = false;
 					StartCoroutine(looseit());
 				}				
 			}
 			else
 			{
-				if(adkey)
+				if(resultPending)
 				{
 					gameend = true;
 					imager.SetActive(false);
 					fire.SetActive(true);
 					celebration.SetActive(true);
 					celebrationtext.text = "You Won";
-					adkey = false;	
+					resultPending = false;	
 					StartCoroutine(won());					
 				}
 			}
